@@ -35,6 +35,18 @@ namespace UnityEngine
         /// <summary>Adds a scene to the build list; build makes its objects when it is loaded.</summary>
         public static void AddScene(string name, Action build) { scenes.Add((name, build)); }
 
+        /// <summary>For the host: takes g and its children out of the scene, as a prefab asset
+        /// that is not found or updated and outlives scene loads.</summary>
+        public static GameObject Prefab(GameObject g)
+        {
+            foreach (GameObject d in g.SelfAndDescendants())
+            {
+                d.inScene = false;
+                objects.Remove(d);
+            }
+            return g;
+        }
+
         internal static int SceneIndex(string name) { return scenes.FindIndex(s => s.name == name); }
 
         internal static string SceneName(int index) { return scenes[index].name; }
