@@ -75,9 +75,9 @@ public class HideWannerGezoomt : MonoBehaviour {
 			ChangePhase.gameObject.SetActive (true);
 		}
 
-		// This runs after the show checks above, so in "SingePlayer" mode only Samurai's turn
+		// This runs after the show checks above, so in "Singeplayer" mode only Samurai's turn
 		// keeps the button.
-		if (Geselecteerd.CurrentPlayer != "Samurai" && Geselecteerd.Gamemode == "SingePlayer") {
+		if (Geselecteerd.CurrentPlayer != "Samurai" && Geselecteerd.Gamemode == "Singeplayer") {
 			ChangePhase.gameObject.SetActive (false);			
 		}
 		// The flag keeps at most one WachtTimerAf running. It clears 12 seconds later, and then

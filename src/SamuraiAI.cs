@@ -79,7 +79,7 @@ public class SamuraiAI : MonoBehaviour {
 	public void SamuraiPlaatsKaart1 () {
 		// Random.Range with two ints uses the integer overload, so KaartNummer is always a whole
 		// number and the == checks against whole numbers compare exactly.
-		float KaartNummer = Random.Range (1, 13);
+		float KaartNummer = Random.Range (1, 14);
 
 		if(KaartNummer == 1)
 		{
@@ -147,7 +147,7 @@ public class SamuraiAI : MonoBehaviour {
 	/// Places the second card on Veld2 and schedules the third.
 	/// </summary>
 	public void SamuraiPlaatsKaart2 () {
-		float KaartNummer = Random.Range (1, 13);
+		float KaartNummer = Random.Range (1, 14);
 		if(KaartNummer == 1)
 		{
 			Instantiate (RotateLeft, Veld2, GameObject.Find ("NinjaAnchor1").transform.rotation);
@@ -210,7 +210,7 @@ public class SamuraiAI : MonoBehaviour {
 	/// Places the third card on Veld3, then waits once more before marking the turn as finished.
 	/// </summary>
 	public void SamuraiPlaatsKaart3 () {
-		float KaartNummer = Random.Range (1, 13);
+		float KaartNummer = Random.Range (1, 14);
 		if(KaartNummer == 1)
 		{
 			Instantiate (RotateLeft, Veld3, GameObject.Find ("NinjaAnchor1").transform.rotation);
