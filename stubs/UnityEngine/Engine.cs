@@ -59,6 +59,8 @@ namespace UnityEngine
             invokes.Clear();
             timedDestroys.Clear();
             Physics.touching.Clear();
+            Input.Clear();
+            pendingScene = -1;
             activeScene = index;
             scenes[index].build();
         }
