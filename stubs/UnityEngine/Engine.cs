@@ -49,8 +49,6 @@ namespace UnityEngine
 
         internal static int SceneIndex(string name) { return scenes.FindIndex(s => s.name == name); }
 
-        internal static string SceneName(int index) { return scenes[index].name; }
-
         /// <summary>Destroys the loaded scene's objects and builds scene number index at once.</summary>
         public static void Load(int index)
         {

@@ -59,8 +59,6 @@ namespace UnityEngine
             AddToScene();
         }
 
-        private GameObject() { }
-
         public bool activeInHierarchy
         {
             get { return activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }

@@ -19,14 +19,13 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity;
-        public float mass = 1f;
         Vector3 force;
 
         public void AddForce(Vector3 force) { this.force += force; }
 
         internal void Step(float dt)
         {
-            velocity += force * (dt / mass);
+            velocity += force * dt;
             force = Vector3.zero;
             transform.position += velocity * dt;
         }

@@ -132,7 +132,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public int buildIndex;
-        public string name;
     }
 
     /// <summary>The build list is the order in which the host added the scenes. A load happens
@@ -145,7 +144,7 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene()
         {
-            return new Scene { buildIndex = Engine.activeScene, name = Engine.SceneName(Engine.activeScene) };
+            return new Scene { buildIndex = Engine.activeScene };
         }
     }
 }
