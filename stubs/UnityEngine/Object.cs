@@ -18,7 +18,7 @@ namespace UnityEngine
         /// named "&lt;name&gt;(Clone)". References inside the copied hierarchy point at the copy.</summary>
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
+            var source = (GameObject)original;
             var map = new Dictionary<Object, Object>();
             GameObject copy = source.CloneInto(null, map);
             foreach (Component c in map.Values.OfType<Component>())
@@ -29,7 +29,7 @@ namespace UnityEngine
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             copy.AddToScene();
-            return original is GameObject ? copy : map[original];
+            return copy;
         }
 
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
@@ -129,11 +129,7 @@ namespace UnityEngine
             copy.inScene = false;
             copy.components = new List<Component>();
             map[this] = copy;
-            foreach (Component c in components)
-            {
-                Component cc = c.CloneFor(copy);
-                map[c] = cc;
-            }
+            foreach (Component c in components) map[c] = c.CloneFor(copy);
             copy.transform = (Transform)map[transform];
             copy.transform.children = new List<Transform>();
             copy.transform.parentTransform = parent;
