@@ -115,7 +115,7 @@ public class SamuraiCollider1 : MonoBehaviour
         }
     }
 
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
         PhaseController.VeldSamurai[0] = null;
     }
@@ -218,7 +218,7 @@ public class SamuraiCollider2 : MonoBehaviour
         }
     }
 
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
         PhaseController.VeldSamurai[1] = null;
     }
@@ -321,7 +321,7 @@ public class SamuraiCollider3 : MonoBehaviour
         }
     }
 
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
         PhaseController.VeldSamurai[2] = null;
     }

@@ -120,8 +120,8 @@ public class NinjaCollider1 : MonoBehaviour
         }
     }
 
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
-        PhaseController.VeldSamurai[2] = null;
+        PhaseController.VeldNinja[0] = null;
     }
 }

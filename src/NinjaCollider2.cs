@@ -119,8 +119,8 @@ public class NinjaCollider2 : MonoBehaviour
         }
     }
 
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
-        PhaseController.VeldSamurai[2] = null;
+        PhaseController.VeldNinja[1] = null;
     }
 }

@@ -119,8 +119,8 @@ public class NinjaCollider3 : MonoBehaviour
         }
     }
 
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
-        PhaseController.VeldSamurai[2] = null;
+        PhaseController.VeldNinja[2] = null;
     }
 }

@@ -107,8 +107,8 @@ public class PandaCollider3 : MonoBehaviour
         
     }
 
-    private void OntriggerExit(Collider other)
+    private void OnTriggerExit(Collider other)
     {
-        PhaseController.VeldSamurai[2] = null;
+        PhaseController.VeldPanda[2] = null;
     }
 }

@@ -103,7 +103,7 @@ public class SenseiCollider1 : MonoBehaviour {
             Instantiate(explosion, transform.position, transform.rotation);
         }
     }
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
 
         // Clears the slot so the field reads as empty.

@@ -101,7 +101,7 @@ public class SenseiCollider2 : MonoBehaviour {
             Instantiate(explosion, transform.position, transform.rotation);
         }
     }
-    void OntriggerExit(Collider other)
+    void OnTriggerExit(Collider other)
     {
 
         // Clears only this field's slot.
