@@ -16,8 +16,8 @@ public class AnchorCheckScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Update only sets the tag to AnchorCollide while touching; this script sets its own tag
-		// back only in Draaiterug.
+		// Update only sets the tag to AnchorCollide while touching; an exit or Draaiterug sets it
+		// back.
 		if(touching == true)
 		{
 			gameObject.tag = "AnchorCollide";
@@ -59,8 +59,8 @@ public class AnchorCheckScript : MonoBehaviour {
 		// Any exit clears touching, whatever the tag of the object that left.
 		touching = false;
 		
-		// Exit retags the other object, not this one, to PlayerAnchor.
-		collision.gameObject.tag = "PlayerAnchor";
+		// Exit retags this anchor, not the object that left, to PlayerAnchor.
+		gameObject.tag = "PlayerAnchor";
 			
 		gameObject.layer =13;
 		yield return new WaitForFixedUpdate();

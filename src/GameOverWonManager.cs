@@ -16,6 +16,7 @@ public class GameOverWonManager : MonoBehaviour {
     /// </summary>
     public PhaseController Geselecteerd;
     int Glorypoints;
+    bool Verloren, Gewonnen;
 
 	// Use this for initialization
 	void Start () {
@@ -25,17 +26,19 @@ public class GameOverWonManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         Glorypoints = PlayerPrefs.GetInt("Score", 0);
-        // A loss applies only in Singeplayer, when the Samurai is dead.
-        if (!Geselecteerd.SamuraiAlive && Geselecteerd.Gamemode == "Singeplayer")
+        // A loss applies only in Singeplayer, when the Samurai is dead. Each timer starts once.
+        if (!Geselecteerd.SamuraiAlive && Geselecteerd.Gamemode == "Singeplayer" && !Verloren)
         {
+            Verloren = true;
             GameOverScherm.gameObject.SetActive(true);
             print("Api ee");
             StartCoroutine(Losetimer());
         }
         // A win needs the saved score to be exactly 3 or AantalAlive to be 1; this check is not
         // limited to Singeplayer.
-        if (Glorypoints == 3 || Geselecteerd.AantalAlive == 1)
+        if ((Glorypoints == 3 || Geselecteerd.AantalAlive == 1) && !Gewonnen)
         {
+            Gewonnen = true;
             GameWonScherm.gameObject.SetActive(true);
             print("Api AA");
             StartCoroutine(Wontimer());

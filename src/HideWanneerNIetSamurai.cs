@@ -14,10 +14,14 @@ public class HideWanneerNIetSamurai : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Timers is shown only on the Samurai turn, and this script never hides it again.
+        // Timers is shown only on the Samurai turn and hidden on every other turn.
         if (Geselecteerd.CurrentPlayer == "Samurai")
         {
             Timers.gameObject.SetActive(true);
+        }
+        else
+        {
+            Timers.gameObject.SetActive(false);
         }
 	}
 }

@@ -92,8 +92,8 @@ public class MovetowardAnchor : MonoBehaviour {
 			target = shadow;
 		}
 		// The shadow anchor is reached by an instant jump instead of a glide, under the same
-		// bounds.
-		if (target.x >= -3.12f && target.x <= 4.13f && target.z >= -2f && target.z <= 5f && SamuraiShadow.layer != 14) {
+		// bounds, only when it was taken as the target above.
+		if (target.x >= -3.12f && target.x <= 4.13f && target.z >= -2f && target.z <= 5f && SamuraiShadow.layer == 13) {
 			transform.position = shadow;
 		}
 	}

@@ -115,8 +115,8 @@ public class PandaMove : MonoBehaviour
     }
 
     /// <summary>
-    /// Unlike the other directions this teleports instead of gliding; if the anchor is not on layer
-    /// 13 it uses the last stored shadow position.
+    /// Unlike the other directions this teleports instead of gliding, and only to an anchor on
+    /// layer 13.
     /// </summary>
     public void CheckpositionShadow()
     {
@@ -127,7 +127,7 @@ public class PandaMove : MonoBehaviour
             target = shadow;
         }
         if (target.x >= -3.12f && target.x <= 4.13f && target.z >= -2f && target.z <= 5f
-            && PandaShadow.layer != 14)
+            && PandaShadow.layer == 13)
         {
             transform.position = shadow;
         }

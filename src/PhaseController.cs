@@ -892,6 +892,9 @@ public class PhaseController : MonoBehaviour
 		VeldSamurai[0] = "null";
 		VeldSamurai[1] = "null";
 		VeldSamurai[2] = "null";
+		VeldPanda = new string[] {"null", "null", "null"};
+		VeldNinja = new string[] {"null", "null", "null"};
+		VeldSensei = new string[] {"null", "null", "null"};
 
 		
 	}

@@ -25,6 +25,7 @@ public class TapKaart : MonoBehaviour {
     private string PlayerPlayed;
 
     private bool Gedraaid;
+    private bool Geteld;
     
     private Vector3 Veld1;
     private Vector3 Veld2;
@@ -92,8 +93,8 @@ public class TapKaart : MonoBehaviour {
 
 
     /// <summary>
-    /// This runs every frame while the card is hit and selected. AantalGespeeldeKaarten therefore
-    /// rises by one per frame as long as a field 1..3 is chosen.
+    /// This runs every frame while the card is hit and selected. Geteld lets AantalGespeeldeKaarten
+    /// rise by one per card sent to a field 1..3, not by one per frame.
     /// </summary>
     void Zoomin()
     {
@@ -106,17 +107,20 @@ public class TapKaart : MonoBehaviour {
         if (Gekozenveld == 1 && Gekozenkaart == objectName)
         {
             MovetoPosition1();
-            SelectBool.AantalGespeeldeKaarten += 1;
+            if (!Geteld) SelectBool.AantalGespeeldeKaarten += 1;
+            Geteld = true;
         }
         if (Gekozenveld == 2 && Gekozenkaart == objectName)
         {
             MovetoPosition1();
-            SelectBool.AantalGespeeldeKaarten += 1;
+            if (!Geteld) SelectBool.AantalGespeeldeKaarten += 1;
+            Geteld = true;
         }
         if (Gekozenveld == 3 && Gekozenkaart == objectName)
         {
             MovetoPosition1();
-            SelectBool.AantalGespeeldeKaarten += 1;
+            if (!Geteld) SelectBool.AantalGespeeldeKaarten += 1;
+            Geteld = true;
         }
     }
 
@@ -387,6 +391,7 @@ public class TapKaart : MonoBehaviour {
         {
             LockPositie = false;
             SelectBool.AantalGespeeldeKaarten = SelectBool.AantalGespeeldeKaarten - 1;
+            Geteld = false;
         }
     }
 }

@@ -107,8 +107,7 @@ public class Trekkaart : MonoBehaviour
 
         // Every entry in MoveKaarten must match one of the branches below; otherwise the counter
         // never rises and this loop never ends. One full draw ends with MovementKaarten at 3. The
-        // outer call fills slot 5 and the recursive call fills slot 6. The inner loop then counts
-        // that slot 6 card once more, so its tally rises by 2.
+        // outer call fills slot 5 and the recursive call fills slot 6, which also ends the loop.
         while (MovementKaarten < 3f)
         {
             
@@ -125,6 +124,7 @@ public class Trekkaart : MonoBehaviour
                 if (MovementKaarten == 2)
                 {
                     HandSamurai[6] = "MoveForward";
+                    MovementKaarten++;
                     
                 }
             }
@@ -142,6 +142,7 @@ public class Trekkaart : MonoBehaviour
                 if (MovementKaarten == 2)
                 {
                     HandSamurai[6] = "SidestepLeft";
+                    MovementKaarten++;
                     
                 }
             }
@@ -160,6 +161,7 @@ public class Trekkaart : MonoBehaviour
                 if (MovementKaarten == 2)
                 {
                     HandSamurai[6] = "SidestepRight";
+                    MovementKaarten++;
                     
                 }
             }

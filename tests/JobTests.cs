@@ -60,11 +60,18 @@ public class JobTests
         Assert.Equal(1, Play.Count("Explosion(Clone)"));
         Host.Wait(0.5f);
         Assert.True(card.GetComponent<TapKaart>().LockPositie);
+        Assert.Equal(1, Play.Phase.AantalGespeeldeKaarten);
 
         Host.Run("click -50 -50");
         Host.Wait(0.1f);
         Assert.Equal(0, Play.Phase.KaartSelected);
         Assert.Equal(card.name, Play.Phase.GekozenKaart);
+
+        // A second click takes the card back to the hand, and its field is emptied.
+        Play.Click(card);
+        Host.Wait(1f);
+        Assert.Null(Play.Phase.VeldSamurai[0]);
+        Assert.Equal(0, Play.Phase.AantalGespeeldeKaarten);
         Host.Run("button Overworld Resettapped");
         Assert.Equal("0", Play.Phase.GekozenKaart);
     }
@@ -131,6 +138,7 @@ public class JobTests
         Host.Run("button Overworld Veld1");
         Assert.True(Play.Until(() => Play.Phase.VeldSamurai[0] != "nieks", 2f));
         Play.Phase.VeldSamurai = new[] { "MoveForward(Clone)", "RotateRight(Clone)", "ShurikenThrow(Clone)" };
+        Play.Phase.VeldPanda = new[] { "Meditate(Clone)", "Meditate(Clone)", "Meditate(Clone)" };
         Transform samurai = Host.Object("echtesamurai3").transform;
 
         Host.Run("button Overworld ButtonAction");
@@ -147,6 +155,7 @@ public class JobTests
         Host.Wait(4f);
         Assert.Equal(0, Play.Count("Shuriken(Clone)"));
         Assert.Equal(new[] { "null", "null", "null" }, Play.Phase.VeldSamurai);
+        Assert.Equal(new[] { "null", "null", "null" }, Play.Phase.VeldPanda);
         Assert.Empty(Play.Cards);
     }
 
@@ -185,7 +194,10 @@ public class JobTests
         Host.Wait(0.1f);
         Assert.True(Host.Object("GameOverScherm").activeSelf);
         Assert.False(Host.Object("GameWonScherm").activeSelf);
-        Assert.Contains("Analytics event: Singeplayer Lost", Play.Output(() => Host.Wait(10f)));
+        string output = Play.Output(() => Host.Wait(10f));
+        Assert.Contains("Analytics event: Singeplayer Lost", output);
+        // The loss timer started once, not once a frame.
+        Assert.DoesNotContain("Api ee", output);
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
 
         Play.Start("Multiplayer");
@@ -281,7 +293,15 @@ public class JobTests
         Host.Wait(1f);
         Assert.Equal(new Vector3(0, 0, 1).ToString(), Play.Of<MovetowardAnchor>("echtesamurai3").target.ToString());
         Assert.Equal(new Vector3(2, 0, 1).ToString(), Host.Object("Ninja3").transform.position.ToString());
-        Assert.InRange(Host.Object("Ninja3").transform.eulerAngles.y, 85f, 95f);
+        Assert.InRange(Host.Object("Ninja3").transform.eulerAngles.y, 89.9f, 90.1f);
+        Host.Run("key E");
+        for (int frame = 0; frame < 20; frame++) Engine.Frame(0.05f);
+        Assert.InRange(Host.Object("Ninja3").transform.eulerAngles.y, 179.9f, 180.1f);
+        Host.Run("key E");
+        Host.Wait(0.3f);
+        Host.Run("key Q");
+        Host.Wait(2f);
+        Assert.InRange(Host.Object("Ninja3").transform.eulerAngles.y, 179.9f, 180.1f);
         Host.Run("key Space");
         Host.Wait(Host.FrameTime);
         Assert.All(new[] { "KatanaSlash(Clone)", "OnaginataSlash(Clone)", "Shuriken(Clone)" }, weapon => Assert.Equal(4, Play.Count(weapon)));

@@ -27,6 +27,12 @@ public class RuleTests
         Play.Of<SenseiMove>("Samurai5").CheckpositionFront();
         Host.Wait(1f);
         Assert.Equal(sensei, Place("Samurai5"));
+
+        // Leaving the Panda's front anchor leaves the Samurai a player.
+        Play.Of<MovetowardAnchor>("echtesamurai3").CheckpositionBack();
+        Host.Wait(1f);
+        Assert.Equal(Vector3.zero.ToString(), Place("echtesamurai3"));
+        Assert.Equal("Player", Host.Object("echtesamurai3").tag);
     }
 
     [Fact]
@@ -39,6 +45,23 @@ public class RuleTests
         Host.Wait(0.1f);
         Assert.Equal(new[] { "nieks", "DoubleKama(Clone)", "nieks" }, Play.Phase.VeldSamurai);
         Assert.Equal(2, Play.Count("Explosion(Clone)"));
+    }
+
+    [Fact]
+    public void AFieldThatACardLeavesClearsOnlyItsOwnSlot()
+    {
+        Play.Start("Multiplayer");
+        GameObject meditate = Play.Of<SamuraiHand>("Overworld").Meditate;
+        var cards = new[] { "Panda", "Ninja", "Sensei" }.SelectMany(fighter => Enumerable.Range(1, 3)
+            .Select(i => Object.Instantiate(meditate, Host.Object(fighter + "Veld" + i).transform.position, Quaternion.identity))).ToList();
+        Play.Phase.VeldSamurai = new[] { "Katana(Clone)", "Katana(Clone)", "Katana(Clone)" };
+        Host.Wait(0.1f);
+        Assert.Equal(Enumerable.Repeat("Meditate(Clone)", 3), Play.Phase.VeldNinja);
+        foreach (GameObject card in cards) card.transform.position += Vector3.up * 10;
+        Host.Wait(Host.FrameTime);
+        PhaseController phase = Play.Phase;
+        Assert.All(new[] { phase.VeldPanda, phase.VeldNinja, phase.VeldSensei }, slots => Assert.Equal(new string[3], slots));
+        Assert.Equal(Enumerable.Repeat("Katana(Clone)", 3), phase.VeldSamurai);
     }
 
     [Fact]
@@ -71,7 +94,7 @@ public class RuleTests
         {
             Host.Run("key F");
             Assert.Contains("Moveforward =", Play.Output(() => Host.Wait(Host.FrameTime)));
-            Assert.Equal(3, draw.MoveF + draw.SideL + draw.SideR);
+            Assert.Equal(2, draw.MoveF + draw.SideL + draw.SideR);
             Assert.Equal(1, draw.LeapB + draw.RolF + draw.ShadS);
             Assert.Equal(1, draw.DoubleK + draw.Onagi + draw.Kata);
         }

@@ -112,6 +112,8 @@ namespace UnityEngine
             return new Coroutine();
         }
 
+        internal static void StopCoroutines(MonoBehaviour owner) { routines.RemoveAll(r => r.owner == owner); }
+
         static bool Step(Routine r)
         {
             if (!r.steps.MoveNext()) return false;

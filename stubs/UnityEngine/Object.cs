@@ -177,6 +177,8 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
+        public void StopAllCoroutines() { Engine.StopCoroutines(this); }
+
         public void Invoke(string methodName, float time)
         {
             Engine.invokes.Add((Engine.time + time, this, methodName));
